@@ -62,16 +62,13 @@ namespace DordaTro
                 else
                 {
 
-                    // The FileSystemWatcher is built before the folder check below. If the folder
-                    // does not exist yet, the constructor throws and the outer catch only logs it,
-                    // leaving the form running without a watcher.
-                    watcher = new FileSystemWatcher(_targetFolderPath, "*.json");
-
                     // 監視対象のフォルダがない場合は自動で作成する
                     if (!Directory.Exists(_targetFolderPath))
                     {
                         Directory.CreateDirectory(_targetFolderPath);
                     }
+
+                    watcher = new FileSystemWatcher(_targetFolderPath, "*.json");
 
                     // FileSystemWatcher のプロパティを初期化する
                     // 最終書き込み、ファイル作成、ファイル削除を検知
