@@ -15,7 +15,7 @@ namespace common
         private static readonly string JAN13_PARITY_CHAR_LEFT = "@ A B C D E F G H I";
         private static readonly string JAN13_PARITY_CHAR_RIGHT = "P Q R S T U V W X Y";
         private static readonly string JAN13_PREFIX_CHAR_PATTERN0 = "OOOOOO";
-        private static readonly string JAN13_PREFIX_CHAR_PATTERN1 = "OOEOOE";
+        private static readonly string JAN13_PREFIX_CHAR_PATTERN1 = "OOEOEE";
         private static readonly string JAN13_PREFIX_CHAR_PATTERN2 = "OOEEOE";
         private static readonly string JAN13_PREFIX_CHAR_PATTERN3 = "OOEEEO";
         private static readonly string JAN13_PREFIX_CHAR_PATTERN4 = "OEOOEE";
