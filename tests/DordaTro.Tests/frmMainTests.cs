@@ -17,7 +17,7 @@ public class frmMainTests : IDisposable
 {
     static readonly MemoryAppender log = new MemoryAppender();
     static readonly string pdfFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-    protected readonly string folder = Path.Combine(Path.GetTempPath(), "dordatro-" + Guid.NewGuid().ToString("N"));
+    readonly string folder = Path.Combine(Path.GetTempPath(), "dordatro-" + Guid.NewGuid().ToString("N"));
     static frmMainTests() { BasicConfigurator.Configure(log); }
 
     public frmMainTests()
@@ -35,13 +35,13 @@ public class frmMainTests : IDisposable
         Settings.Default.Reload();
     }
 
-    protected static string Logged
+    static string Logged
     {
         get { return string.Join("\n", log.GetEvents().Select(e => e.RenderedMessage)); }
     }
 
     // メッセージを処理しながら待つ (frmMain のタイマーもここで動く)
-    protected static bool WaitFor(Func<bool> done, int seconds = 60)
+    static bool WaitFor(Func<bool> done, int seconds = 60)
     {
         var watch = Stopwatch.StartNew();
         while (!done())
@@ -53,22 +53,20 @@ public class frmMainTests : IDisposable
         return true;
     }
 
-    // 開いた画面 (プレビュー、メッセージボックス) を待って閉じ、その文字を返す
-    protected static string CloseForm(Func<Form, bool> which)
+    // 開いた画面 (プレビュー、メッセージボックス) を待って閉じる
+    static void CloseForm(Func<Form, bool> which)
     {
         Form form = null;
         Assert.True(WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(which)) != null));
-        var text = (string)form.Invoke((Func<string>)(() => form.Text + " " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text))));
         form.Invoke((Action)form.Close);
-        return text;
     }
 
-    protected static string Sample(string customID = "sample")
+    static string Sample(string customID = "sample")
     {
         return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "seikyusho.json")).Replace("\"Custom_ID\": \"sample\"", "\"Custom_ID\": \"" + customID + "\"");
     }
 
-    protected string Drop(string text, string folderPath = null)
+    string Drop(string text, string folderPath = null)
     {
         var path = Path.Combine(folderPath ?? folder, "in.json");
         File.WriteAllText(path, text);
@@ -76,7 +74,7 @@ public class frmMainTests : IDisposable
     }
 
     // 監視フォルダに置いた請求書が PDF プリンターで印刷されるまで待ち、その文字を返す
-    protected static string Printed(Action drop)
+    static string Printed(Action drop)
     {
         Directory.CreateDirectory(pdfFolder);
         var before = Directory.GetFiles(pdfFolder);
