@@ -26,7 +26,8 @@ namespace Musashi.RprtNET
         {
             var items = File.ReadAllLines(path)
                 .Where(l => l.Contains("="))
-                .ToDictionary(l => l.Split('=')[0].Trim(), l => l.Split('=')[1].Trim());
+                .Select(l => l.Split('='))
+                .ToDictionary(p => p[0].Trim(), p => p[1].Trim());
             _paperKind = (PaperKind)Enum.Parse(typeof(PaperKind), items["PaperKind"]);
             _pageWidth = float.Parse(items["Width"]);
             _pageHeight = float.Parse(items["Height"]);

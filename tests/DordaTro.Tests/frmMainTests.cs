@@ -163,16 +163,16 @@ public class frmMainTests : IDisposable
             Assert.True(File.Exists(path));
         }
         // 書き手が開いたままのファイル: error フォルダへ移し、メッセージを出す
-        Settings.Default.CheckDirectory = folder + "2";
+        var locked = Path.Combine(folder + "2", Path.GetFileName(folder) + ".json");
+        Settings.Default.CheckDirectory = Path.GetDirectoryName(locked);
         Settings.Default.CustomID = "sample";
-        var name = Path.GetFileName(folder) + ".json";
         using (new frmMain())
-        using (new FileStream(Path.Combine(folder + "2", name), FileMode.Create, FileAccess.Write, FileShare.None))
+        using (new FileStream(locked, FileMode.Create, FileAccess.Write, FileShare.None))
         {
             CloseForm(f => f.Text == common.ConstString.APPLICATION_NAME);
         }
-        Assert.True(File.Exists(Path.Combine(Application.StartupPath, "error", name)));
-        Assert.False(File.Exists(Path.Combine(folder + "2", name)));
+        Assert.True(File.Exists(Path.Combine(Application.StartupPath, "error", Path.GetFileName(locked))));
+        Assert.False(File.Exists(locked));
     }
 
     [Fact]
