@@ -131,9 +131,9 @@ namespace common
         }
         public string BarcodeNumber13(string barnum)
         {
-            // Input that is not 12 or 13 ASCII digits is returned unchanged, without a check
-            // digit.
-            if (!Regex.IsMatch(barnum, @"^[0-9]{12,13}$"))
+            // Input that is not 12 ASCII digits is returned unchanged, without a check digit.
+            // 13 digits already carry their check digit, so they are returned as they are too.
+            if (!Regex.IsMatch(barnum, @"^[0-9]{12}$"))
             {
                 return barnum;
             }

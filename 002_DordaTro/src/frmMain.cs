@@ -21,6 +21,8 @@ namespace DordaTro
         private string _CustomID;
         private string _targetFolderPath;
         private string _jsonTxt;
+        private int _formIndex;   // 次のページに印刷するフォームの位置
+        private readonly object _printLock = new object();   // 監視スレッドごとの処理を1件ずつにする
 
         private FileSystemWatcher watcher { get; set; }
 
@@ -118,6 +120,8 @@ namespace DordaTro
             bool DeleteFlag = true;
             string fullPath = string.Empty;
 
+            // _jsonTxt、帳票、printDocument1 は共有のため、同時に作られたファイルは順に処理する
+            lock (_printLock)
             try
             {
                 logger.Info("Process Start");
@@ -133,8 +137,8 @@ namespace DordaTro
                 // 変更されたファイルをチェック
                 fullPath = e.FullPath;
                 // This is cleared per file because printDocument1_PrintPage reads the field rather
-                // than a parameter. The page handler therefore always prints whatever file
-                // OnChanged read last.
+                // than a parameter. The lock above keeps another file from changing it while this
+                // one prints.
                 _jsonTxt = string.Empty;
 
                 // Only this branch fills _jsonTxt. On the failure path it stays empty, so the
@@ -242,12 +246,13 @@ namespace DordaTro
                     DefaultValueHandling = DefaultValueHandling.Populate
                 };
 
-                // Every form in the file is printed on the same page: each pass fills the template
-                // and then draws it onto this one Graphics, so a second form draws over the first
-                // rather than onto a new page. HasMorePages is never set, so the job always ends
-                // after one page.
-                foreach (var f in JsonConvert.DeserializeObject<common.Json.SeikyushoJson>(jsonTxt, settings).Forms)
+                // Each page prints one form, starting at _formIndex. A form that fails is skipped
+                // and the next one is drawn on the same page. HasMorePages stays set while forms
+                // remain, and the position goes back to 0 when the job ends.
+                var forms = JsonConvert.DeserializeObject<common.Json.SeikyushoJson>(jsonTxt, settings).Forms;
+                foreach (var f in forms.Skip(_formIndex))
                 {
+                    _formIndex++;
                     try
                     {
                         logger.Info(string.Format("Printing Patient Number {0}", f.Data.Patient.ID));
@@ -279,8 +284,8 @@ namespace DordaTro
 
                         printControl1.SetText("Total_Point", this.ChangePriceFormat(f.Data.Total_Point ?? "", 1, 0)); //医療費計_合計点数
                         printControl1.SetText("Ai_Money", this.ChangePriceFormat(f.Data.Ai_Money ?? "", 1, 1)); // 医療費明細_合計金額_医療費合計額
-                        printControl1.SetText("Total_Me_Money", this.ChangePriceFormat(f.Data.Total_Me_Money ?? "", 1, 0)); //医療費計_医療費計総額
-                        printControl1.SetText("Tax_In_Total_Me_Money", this.ChangePriceFormat(f.Data.Tax_In_Total_Me_Money ?? "", 1, 0)); //医療費計_税内訳
+                        printControl1.SetText("Total_Me_Money", this.ChangePriceFormat(f.Data.Total_Me_Money ?? "", 1, 1)); //医療費計_医療費計総額
+                        printControl1.SetText("Tax_In_Total_Me_Money", this.ChangePriceFormat(f.Data.Tax_In_Total_Me_Money ?? "", 1, 1)); //医療費計_税内訳
 
                         //診療科・指導科その他
                         if (f.Data.Oe_Etc != null)
@@ -299,11 +304,11 @@ namespace DordaTro
 
                         printControl1.SetText("Pi_Smoney", this.ChangePriceFormat(f.Data.Pi_Smoney ?? "", 1, 1)); //公費負担分
 
-                        // Both parts must be plain integers. A missing value counts as 0, but an
-                        // empty or non-numeric string throws, and the inner catch skips this form.
+                        // Both parts must be plain integers. A missing or empty value counts as 0,
+                        // but a non-numeric string throws, and the inner catch skips this form.
                         // The field is left blank unless the sum is positive. For example, "300"
                         // and "200" show as ５００円.
-                        int money_add = int.Parse((f.Data.Ad_Money1 ?? "0")) + int.Parse((f.Data.Ad_Money2 ?? "0"));
+                        int money_add = int.Parse((String.IsNullOrEmpty(f.Data.Ad_Money1) ? "0" : f.Data.Ad_Money1)) + int.Parse((String.IsNullOrEmpty(f.Data.Ad_Money2) ? "0" : f.Data.Ad_Money2));
                         if (money_add > 0)
                         {
                             printControl1.SetText("Ad_Money", this.ChangePriceFormat(money_add.ToString(), 1, 1)); // ご負担いただく金額
@@ -404,6 +409,9 @@ namespace DordaTro
 
                         printControl1.PrintPage(g);
 
+                        // 1フォーム1ページ、残りは次ページへ
+                        e.HasMorePages = _formIndex < forms.Count;
+                        break;
                     }
                     catch (Exception ex)
                     {
@@ -411,6 +419,7 @@ namespace DordaTro
                         logger.Error(ex.Message, ex);
                     }
                 }
+                if (!e.HasMorePages) _formIndex = 0;
             }
             catch (Exception ex)
             {

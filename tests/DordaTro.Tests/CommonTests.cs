@@ -33,6 +33,7 @@ public class CommonTests
     public void BarcodeNumber13()
     {
         Assert.Equal("4901234567894", new JAN13CodeContent() { BarcodeNumber = "490123456789" }.BarcodeNumber13());
+        Assert.Equal("4901234567894", new JAN13CodeContent().BarcodeNumber13("4901234567894"));
         Assert.Equal("49012", new JAN13CodeContent().BarcodeNumber13("49012"));
     }
 

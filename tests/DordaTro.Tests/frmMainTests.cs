@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DordaTro;
 using DordaTro.Properties;
@@ -73,23 +74,25 @@ public class frmMainTests : IDisposable
         return path;
     }
 
-    // 監視フォルダに置いた請求書が PDF プリンターで印刷されるまで待ち、その文字を返す
-    static string Printed(Action drop)
+    // 監視フォルダに置いた請求書が PDF プリンターで印刷されるまで待ち、PDF ごとの文字を返す (ページは \f で区切られる)
+    static string[] Printed(Action drop, int count = 1)
     {
         Directory.CreateDirectory(pdfFolder);
         var before = Directory.GetFiles(pdfFolder);
         drop();
-        string text = null;
+        string[] texts = null;
         Assert.True(WaitFor(() =>
         {
-            var pdf = Directory.GetFiles(pdfFolder).Except(before).FirstOrDefault();
-            if (pdf == null) return false;
-            var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return text.Contains("OcrRight");
+            texts = Directory.GetFiles(pdfFolder).Except(before).Select(pdf =>
+            {
+                var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                var text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text;
+            }).ToArray();
+            return texts.Length == count && texts.All(text => text.Contains("OcrRight"));
         }), Logged);
-        return text;
+        return texts;
     }
 
     [Fact]
@@ -112,16 +115,37 @@ public class frmMainTests : IDisposable
         using (new frmMain())
         {
             string path = null;
-            var text = Printed(() => path = Drop(Sample()));
+            var text = Printed(() => path = Drop(Sample()))[0];
             foreach (var expected in barcode.Concat(new[] {
                 "Name: 山田", "InvoiceNumber: 000123", "Perform_Date: 令和06年01月15日", "IssuedDate: 令和06年01月20日",
                 "Details[0,0]: 初診料", "Details[0,1]: ２９１点", "Details[9,2]: ４，０００円", "Details[15,0]: その他",
-                "Total_Point: ２，０００点", "Etc[0,1]: １，１００円", "Etc[9,1]: 円", "Ad_Money: ５００円", "Total_Ac_Money: ６，６００円",
+                "Total_Point: ２，０００点", "Total_Me_Money: ６，０００円", "Tax_In_Total_Me_Money: ０円", "Etc[0,1]: １，１００円", "Etc[9,1]: 円", "Ad_Money: ５００円", "Total_Ac_Money: ６，６００円",
                 "HospitalName: さくら医院", "さくらビル２階", "HospitalPhoneNumber: 電話", "03-1234-5678", "Memo[1,0]: 領収書は大切に保管してください" }))
             {
                 Assert.Contains(expected, text);
             }
             Assert.True(WaitFor(() => !File.Exists(path)));
+        }
+    }
+
+    [Fact]
+    public void FilesAtOnce_EachFormOnItsOwnPage()
+    {
+        // 2 フォームのファイル (2 つ目は Ad_Money2 が空) と 1 フォームのファイルを同時に置く
+        var forms = Sample().Split(new[] { "\"Forms\": [" }, StringSplitOptions.None);
+        var form = forms[1].Substring(0, forms[1].LastIndexOf(']'));
+        var two = forms[0] + "\"Forms\": [" + form + "," + form.Replace("0001234", "0005678").Replace("\"Ad_Money2\": \"200\"", "\"Ad_Money2\": \"\"") + "]}";
+        using (new frmMain())
+        {
+            var texts = Printed(() => Parallel.Invoke(() => File.WriteAllText(Path.Combine(folder, "two.json"), two), () => File.WriteAllText(Path.Combine(folder, "one.json"), Sample().Replace("0001234", "0009999"))), 2);
+            var pages = texts.Single(text => text.Contains("0005678")).Split('\f');
+            Assert.Contains("ID: 0001234", pages[0]);
+            Assert.Contains("Ad_Money: ５００円", pages[0]);
+            Assert.Contains("ID: 0005678", pages[1]);
+            Assert.Contains("Ad_Money: ３００円", pages[1]);
+            Assert.DoesNotContain("0005678", pages[0]);
+            Assert.Contains("ID: 0009999", texts.Single(text => !text.Contains("0005678")));
+            Assert.DoesNotContain("0001234", texts.Single(text => !text.Contains("0005678")));
         }
     }
 
