@@ -5,7 +5,7 @@ using common.Json;
 using Newtonsoft.Json;
 using Xunit;
 
-// 001_common: JAN13、保険番号、JSON モデル
+// common: JAN13、保険番号、JSON モデル
 public class CommonTests
 {
     [Fact]
