@@ -80,7 +80,7 @@ namespace DordaTro
                                            NotifyFilters.LastAccess;
 
                     // イベントを紐づける
-                    watcher.Created += new FileSystemEventHandler(OnChanged);
+                    watcher.Created += new FileSystemEventHandler(OnCreated);
                     // The Deleted and Renamed handlers are empty, so only Created leads to
                     // printing. A file renamed into the folder as *.json is not picked up.
                     watcher.Deleted += new FileSystemEventHandler(OnDeleted);
@@ -104,13 +104,13 @@ namespace DordaTro
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
 
         }
 
         //新規ファイルが作られた時に発生
-        private void OnChanged(object sender, FileSystemEventArgs e)
+        private void OnCreated(object sender, FileSystemEventArgs e)
         {
 
             PaperKind paperkind = default(PaperKind);
@@ -441,11 +441,11 @@ namespace DordaTro
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // ChangePathWathcer updates _targetFolderPath before its existence check. A missing
+            // ChangePathWatcher updates _targetFolderPath before its existence check. A missing
             // folder is therefore reported once and not retried on later ticks.
             if (_targetFolderPath != Properties.Settings.Default.CheckDirectory)
             {
-                ChangePathWathcer();
+                ChangePathWatcher();
                 logger.Info("Change WatchPath");
             }
 
@@ -635,7 +635,7 @@ namespace DordaTro
             return age;
         }
 
-        private void ChangePathWathcer()
+        private void ChangePathWatcher()
         {
             try
             {
@@ -685,7 +685,7 @@ namespace DordaTro
                                            NotifyFilters.LastAccess;
 
                     // イベントを紐づける
-                    watcher.Created += new FileSystemEventHandler(OnChanged);
+                    watcher.Created += new FileSystemEventHandler(OnCreated);
                     watcher.Deleted += new FileSystemEventHandler(OnDeleted);
                     watcher.Renamed += new RenamedEventHandler(OnRenamed);
 
