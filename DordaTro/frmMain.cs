@@ -238,8 +238,6 @@ namespace DordaTro
         {
             try
             {
-                var jsonTxt = _jsonTxt;
-
                 //jsonをオブジェクトに
                 JsonSerializerSettings settings = new JsonSerializerSettings()
                 {
@@ -249,7 +247,7 @@ namespace DordaTro
                 // Each page prints one form, starting at _formIndex. A form that fails is skipped
                 // and the next one is drawn on the same page. HasMorePages stays set while forms
                 // remain, and the position goes back to 0 when the job ends.
-                var forms = JsonConvert.DeserializeObject<common.Json.SeikyushoJson>(jsonTxt, settings).Forms;
+                var forms = JsonConvert.DeserializeObject<common.Json.SeikyushoJson>(_jsonTxt, settings).Forms;
                 foreach (var f in forms.Skip(_formIndex))
                 {
                     _formIndex++;
@@ -405,9 +403,7 @@ namespace DordaTro
                         printControl1.SetText("OcrLeft", janText.Substring(1, 6)); //２文字目～7文字目
                         printControl1.SetText("OcrRight", janText.Substring(7, 6)); //８文字目～13文字目
 
-                        Graphics g = e.Graphics;
-
-                        printControl1.PrintPage(g);
+                        printControl1.PrintPage(e.Graphics);
 
                         // 1フォーム1ページ、残りは次ページへ
                         e.HasMorePages = _formIndex < forms.Count;
