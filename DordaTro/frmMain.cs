@@ -548,7 +548,7 @@ namespace DordaTro
 
                 // DateTime.Parse uses the thread's current culture, not the ja-JP culture built
                 // above, so the input format depends on the machine's settings.
-                DateTime _wk_dt = DateTime.Parse(date);
+                DateTime parsedDate = DateTime.Parse(date);
 
                 switch (type)
                 {
@@ -556,10 +556,10 @@ namespace DordaTro
                         // The JapaneseCalendar makes "gg" print the era name and "yy" the year
                         // within that era. A date that cannot be parsed is logged, and the method
                         // returns "".
-                        result = _wk_dt.ToString("ggyy年MM月dd日", cultureInfo);
+                        result = parsedDate.ToString("ggyy年MM月dd日", cultureInfo);
                         break;
                     case 2:
-                        result = _wk_dt.ToString("yy.MM.dd", cultureInfo);
+                        result = parsedDate.ToString("yy.MM.dd", cultureInfo);
                         break;
                 }
             }
@@ -619,13 +619,13 @@ namespace DordaTro
         //年齢を取得
         private int getAge(string str)
         {
-            DateTime _wk_dt = DateTime.Parse(str);
+            DateTime birthDate = DateTime.Parse(str);
             DateTime today = DateTime.Today;
-            int age = today.Year - _wk_dt.Year;
+            int age = today.Year - birthDate.Year;
 
             // One year is taken off if this year's birthday has not come yet. For example, someone
             // born 2000-12-31 is counted as 23, not 24, on 2024-06-01.
-            if (today.Month < _wk_dt.Month || (today.Month == _wk_dt.Month && today.Day < _wk_dt.Day))
+            if (today.Month < birthDate.Month || (today.Month == birthDate.Month && today.Day < birthDate.Day))
                 age--;
 
             return age;
