@@ -67,10 +67,13 @@ public class frmMainTests : IDisposable
         return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "seikyusho.json")).Replace("\"Custom_ID\": \"sample\"", "\"Custom_ID\": \"" + customID + "\"");
     }
 
-    string Drop(string text, string folderPath = null)
+    // 書き終えたファイルを移して置く (Mono では作成直後に開けてしまい、空のまま読まれることがある)
+    string Drop(string text, string folderPath = null, string name = "in.json")
     {
-        var path = Path.Combine(folderPath ?? folder, "in.json");
-        File.WriteAllText(path, text);
+        var path = Path.Combine(folderPath ?? folder, name);
+        var written = Path.GetTempFileName();
+        File.WriteAllText(written, text);
+        File.Move(written, path);
         return path;
     }
 
@@ -137,7 +140,7 @@ public class frmMainTests : IDisposable
         var two = forms[0] + "\"Forms\": [" + form + "," + form.Replace("0001234", "0005678").Replace("\"Ad_Money2\": \"200\"", "\"Ad_Money2\": \"\"") + "]}";
         using (new frmMain())
         {
-            var texts = Printed(() => Parallel.Invoke(() => File.WriteAllText(Path.Combine(folder, "two.json"), two), () => File.WriteAllText(Path.Combine(folder, "one.json"), Sample().Replace("0001234", "0009999"))), 2);
+            var texts = Printed(() => Parallel.Invoke(() => Drop(two, name: "two.json"), () => Drop(Sample().Replace("0001234", "0009999"), name: "one.json")), 2);
             var pages = texts.Single(text => text.Contains("0005678")).Split('\f');
             Assert.Contains("ID: 0001234", pages[0]);
             Assert.Contains("Ad_Money: ５００円", pages[0]);
@@ -156,10 +159,11 @@ public class frmMainTests : IDisposable
         using (new frmMain())
         {
             var path = Drop(Sample());
+            // プレビューがページを描くまで待ってから閉じる
+            Assert.True(WaitFor(() => Logged.Contains("Printing Patient Number 0001234")), Logged);
             CloseForm(f => f is PrintPreviewDialog);
             Assert.True(WaitFor(() => !File.Exists(path)));
             Assert.Contains("Preview Mode", Logged);
-            Assert.Contains("Printing Patient Number 0001234", Logged);
         }
     }
 
@@ -190,9 +194,11 @@ public class frmMainTests : IDisposable
         var locked = Path.Combine(folder + "2", Path.GetFileName(folder) + ".json");
         Settings.Default.CheckDirectory = Path.GetDirectoryName(locked);
         Settings.Default.CustomID = "sample";
+        var written = Path.GetTempFileName();
         using (new frmMain())
-        using (new FileStream(locked, FileMode.Create, FileAccess.Write, FileShare.None))
+        using (new FileStream(written, FileMode.Open, FileAccess.Write, FileShare.None))
         {
+            File.Move(written, locked);
             CloseForm(f => f.Text == common.ConstString.APPLICATION_NAME);
         }
         Assert.True(File.Exists(Path.Combine(Application.StartupPath, "error", Path.GetFileName(locked))));
@@ -232,9 +238,9 @@ public class frmMainTests : IDisposable
             // 5 秒以内にタイマーが新しいフォルダと CustomID を使う
             Assert.True(WaitFor(() => Logged.Contains("Change CustomID"), 10));
             var path = Drop(Sample(), newFolder);
+            Assert.True(WaitFor(() => Logged.Contains("Printing Patient Number 0001234")), Logged);
             CloseForm(f => f is PrintPreviewDialog);
             Assert.True(WaitFor(() => !File.Exists(path)));
-            Assert.Contains("Printing Patient Number 0001234", Logged);
         }
     }
 }
